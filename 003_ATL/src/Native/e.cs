@@ -2,9 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-/// <summary>
-/// C++ runtime support of the module's managed half: the types its load and unload glue names.
-/// </summary>
+// C++ runtime support of the module's managed half: the types its load and unload glue names.
 namespace e
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -1,0 +1,141 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using b;
+
+/// <summary>
+/// What the managed half reads from its native half and that Module1.cs does not declare: the
+/// module's static fields and the native functions it calls.
+/// </summary>
+internal static partial class Module1
+{
+	/// <summary>
+	/// The viewer stored by SetCurrentViewer.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static unsafe QuickTakeoff* viewer;
+
+	[FixedAddressValueType]
+	internal static uint __native_dllmain_reason;
+
+	[FixedAddressValueType]
+	internal static __enative_startup_state __native_startup_state;
+
+	[FixedAddressValueType]
+	internal static bool aek;
+
+	[FixedAddressValueType]
+	internal static bool aem;
+
+	[FixedAddressValueType]
+	internal static bool aen;
+
+	[FixedAddressValueType]
+	internal static bool aew;
+
+	[FixedAddressValueType]
+	internal static int aeo;
+
+	[FixedAddressValueType]
+	internal static ulong agr;
+
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* ags;
+
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* agt;
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void _app_exit_callback();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void _exit_callback();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void akn(OpaqueRecord39 * p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe int * ako(OpaqueRecord39 * p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe ItemStruct * aky(NativeBlock038 * p0, int p1, int p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void ala(NativeBlock038 * p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void alv(NativeBlock139 * p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void alx(NativeBlock038 * p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void alz(NativeBlock107 * p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void ama(NativeBlock107 * p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void amb(NativeBlock053 * p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void amc(NativeBlock053 * p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void ame(OpaqueRecord13 * p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void aml(NativeBlock139 * p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static extern bool amx();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static extern bool amy();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void anb();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void anq(LanguageSupport * p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void ant();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void aof(object p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern object aog();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void aoh();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void aiu(LinearGroupInfo * p0, LinearGroupInfo * p1);
+}
