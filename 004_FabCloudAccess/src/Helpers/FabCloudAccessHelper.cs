@@ -69,17 +69,17 @@ namespace FabCloudAccess.Helpers
         }
 
         /// <summary>
-        /// The local token store is cleared first. Only if that succeeds is the token marked
-        /// expired and the server asked to revoke it. The return value reflects the local clear,
-        /// not the revocation.
+        /// The server is asked to revoke the token first, because that request is signed with the
+        /// stored token. Then the local token store is cleared, and only if that succeeds is the
+        /// token marked expired. The return value reflects the local clear, not the revocation.
         /// </summary>
         public bool LogOut()
         {
+            InvalidateToken();
             bool success = _storageConsumer.ClearTokenStore();
             if (success)
             {
                 _storageConsumer.isTokenExpired = true;
-                InvalidateToken();
             }
             return success;
         }
