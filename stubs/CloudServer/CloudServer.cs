@@ -1,6 +1,6 @@
 // Plain stand-in for the outside web services: OAuth 1.0 sign-in (request token, sign-in page,
 // access token with renewal by session handle, invalidation), entitlement answers that always
-// refuse, and the cloud services landing page. It listens on every http address that the cloud
+// refuse, the cloud services landing page, and the nesting and publishing services (Jobs.cs). It listens on every http address that the cloud
 // config names (all on 127.0.0.1) and keeps its state in memory.
 using System;
 using System.Collections.Generic;
@@ -204,7 +204,8 @@ namespace CloudServer
                 Answer(context, 200, "application/json", "{\"ServiceContracts\":[]}");
                 return;
             }
-            Answer(context, 404, "text/plain", "No such service.");
+            if (!RouteJobs(request))
+                Answer(context, 404, "text/plain", "No such service.");
         }
 
         /// <summary>Approves the request token and goes on to the Allow page.</summary>
