@@ -126,22 +126,17 @@ namespace Tests.Cloud
             {
                 Uri link = links.Single(l => l.Query.Contains("exitcode=" + code));
                 bool stayedOpen = false;
-                Timer timer = new Timer();
-                timer.Interval = 50;
-                timer.Tick += (sender, e) =>
+                WhileShown.Run(() => auth.ShowCloudServicesDialog("JOB-7", "Sheet nest"), () =>
                 {
                     frmClientServices dialog = Application.OpenForms.OfType<frmClientServices>().FirstOrDefault();
                     if (dialog == null)
-                        return;
-                    timer.Stop();
+                        return false;
                     // A page without an exit code leaves the dialog open.
                     CloudSession.Navigated(dialog, landing);
                     stayedOpen = dialog.Visible;
                     CloudSession.Navigated(dialog, link);
-                };
-                timer.Start();
-                auth.ShowCloudServicesDialog("JOB-7", "Sheet nest");
-                timer.Dispose();
+                    return true;
+                });
 
                 Assert.True(stayedOpen);
                 Assert.Equal(code, auth.GetCloudServicesExitCode(out selected));

@@ -51,31 +51,18 @@ namespace Tests.Support
         /// </summary>
         public void SignIn(Action showDialog)
         {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += (sender, e) =>
+            WhileShown.Run(showDialog, () =>
             {
                 frmSignOn dialog = Application.OpenForms.OfType<frmSignOn>().FirstOrDefault();
                 Uri signInPage = dialog == null ? null : (Uri)Field(dialog, "_oxygenInitialURL");
                 if (signInPage == null)
-                    return;
-                timer.Stop();
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(signInPage);
+                    return false;
                 Uri reached;
-                using (WebResponse response = request.GetResponse())
+                using (WebResponse response = WebRequest.Create(signInPage).GetResponse())
                     reached = response.ResponseUri;
                 Navigated(dialog, reached);
-            };
-            timer.Start();
-            try
-            {
-                showDialog();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
+                return true;
+            });
         }
 
         /// <summary>

@@ -6,22 +6,19 @@ using System.Windows.Forms;
 namespace Tests.Support
 {
     /// <summary>
-    /// Runs an action while a WinForms timer on the same thread answers the file dialog with the
-    /// given title as a user would: it types the file name into the "File name:" box and presses
-    /// Save, or presses Cancel when the file name is null.
+    /// Runs an action while the file dialog with the given title is answered as a user would: the
+    /// file name is typed into the "File name:" box and Save pressed, or Cancel when the file name
+    /// is null.
     /// </summary>
     internal static class FileDialogs
     {
         internal static void Answer(string title, string fileName, Action action)
         {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (sender, e) =>
+            WhileShown.Run(action, () =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Visible);
                 if (dialog == null)
-                    return;
-                timer.Stop();
+                    return false;
                 List<Control> controls = dialog.Controls.Cast<Control>().ToList();
                 if (fileName != null)
                 {
@@ -30,17 +27,8 @@ namespace Tests.Support
                     box.Text = fileName;
                 }
                 controls.OfType<Button>().First(b => b.Text == (fileName != null ? "Save" : "Cancel")).PerformClick();
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
+                return true;
+            });
         }
     }
 }

@@ -7,17 +7,15 @@ using System.Windows.Forms;
 namespace Tests.Support
 {
     /// <summary>
-    /// Runs an action while a WinForms timer on the same thread reads each message box it opens
-    /// (caption and text, which Mono's message box form keeps in msgbox_text) and closes it.
+    /// Runs an action while each message box it opens is read (caption and text, which Mono's
+    /// message box form keeps in msgbox_text) and closed.
     /// </summary>
     internal static class MessageBoxes
     {
         internal static List<KeyValuePair<string, string>> Capture(Action action)
         {
             List<KeyValuePair<string, string>> seen = new List<KeyValuePair<string, string>>();
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += (sender, e) =>
+            WhileShown.Run(action, () =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
@@ -28,17 +26,8 @@ namespace Tests.Support
                         form.Close();
                     }
                 }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
+                return false;
+            });
             return seen;
         }
     }
