@@ -96,7 +96,7 @@ namespace AdskFabHelpers.ADSKHelpers
         /// <summary>False when a folder of that name is already in the parent.</summary>
         public bool CreateFolder(string name, string parentId, out string id)
         {
-            string path = Combine(PathOf(parentId, true), CheckName(name));
+            string path = Combine(PathOf(parentId, true), name);
             id = null;
             if (Directory.Exists(Full(path)))
                 return false;
@@ -110,7 +110,7 @@ namespace AdskFabHelpers.ADSKHelpers
             string path = PathOf(id, true);
             if (path == "")
                 throw new InvalidOperationException("The root folder cannot be renamed.");
-            string renamed = Combine(Parent(path), CheckName(name));
+            string renamed = Combine(Parent(path), name);
             Directory.Move(Full(path), Full(renamed));
             Moved(path, renamed);
         }
@@ -143,7 +143,7 @@ namespace AdskFabHelpers.ADSKHelpers
         public void RenameFile(string fileId, string folderId, string name)
         {
             string path = FileIn(fileId, folderId);
-            string renamed = Combine(Parent(path), CheckName(name));
+            string renamed = Combine(Parent(path), name);
             File.Move(Full(path), Full(renamed));
             Moved(path, renamed);
         }
@@ -151,7 +151,7 @@ namespace AdskFabHelpers.ADSKHelpers
         /// <summary>Copies the file into the target folder under the given name; false when that name is taken.</summary>
         public bool CopyFile(string fileId, string folderId, string name, string targetFolderId, out string newFileId)
         {
-            string copy = Combine(PathOf(targetFolderId, true), CheckName(name));
+            string copy = Combine(PathOf(targetFolderId, true), name);
             newFileId = null;
             if (File.Exists(Full(copy)))
                 return false;
@@ -277,13 +277,6 @@ namespace AdskFabHelpers.ADSKHelpers
             Item item = listing.FirstOrDefault(i => i.IsFolder == folder && i.Path != "" && Path.GetFileName(i.Path) == name);
             id = item == null ? null : item.Id;
             return item != null;
-        }
-
-        private static string CheckName(string name)
-        {
-            if (String.IsNullOrEmpty(name) || name.IndexOfAny(new[] { '/', '\\', '|' }) >= 0 || name == "." || name == "..")
-                throw new ArgumentException("Not a folder or file name: " + name);
-            return name;
         }
 
         private string Full(string path)

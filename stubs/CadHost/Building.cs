@@ -1,7 +1,6 @@
 // Stand-in for the CAD host's MEP .NET API (not the host): parts with their DXF names, systems,
 // profiles, connectors and part data. A host builds the parts and sets what the export reads.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.AutoCAD.DatabaseServices;
@@ -34,7 +33,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         public Point3d Point { get; set; }
     }
 
-    public class ConnectionComponentMemberCollection : IEnumerable<ConnectionComponentMember>
+    public class ConnectionComponentMemberCollection
     {
         private readonly List<ConnectionComponentMember> _members = new List<ConnectionComponentMember>();
 
@@ -45,16 +44,6 @@ namespace Autodesk.Aec.Building.DatabaseServices
         public void Add(ConnectionComponentMember member)
         {
             _members.Add(member);
-        }
-
-        public IEnumerator<ConnectionComponentMember> GetEnumerator()
-        {
-            return _members.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 

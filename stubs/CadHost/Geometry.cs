@@ -1,6 +1,5 @@
 // Stand-in for the CAD host's .NET API (not the host): the geometry types, with real arithmetic.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace Autodesk.AutoCAD.Geometry
@@ -103,7 +102,7 @@ namespace Autodesk.AutoCAD.Geometry
         }
     }
 
-    public class Point3dCollection : IEnumerable<Point3d>
+    public class Point3dCollection
     {
         private readonly List<Point3d> _points = new List<Point3d>();
 
@@ -115,16 +114,6 @@ namespace Autodesk.AutoCAD.Geometry
         {
             _points.Add(point);
             return _points.Count - 1;
-        }
-
-        public IEnumerator<Point3d> GetEnumerator()
-        {
-            return _points.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 }

@@ -17,15 +17,9 @@ namespace Autodesk.AutoCAD.Runtime
     {
         public CommandMethodAttribute(string groupName, string globalName, CommandFlags flags)
         {
-            GroupName = groupName;
             GlobalName = globalName;
-            Flags = flags;
         }
 
-        public string GroupName { get; }
-
         public string GlobalName { get; }
-
-        public CommandFlags Flags { get; }
     }
 }
