@@ -55,9 +55,12 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe ATL.CHandle* MoveHandle(ATL.CHandle* target, ATL.CHandle* h) {
         // The source is cleared before the target is written, so exactly one wrapper owns the
-        // handle afterwards. Whatever the target held before is overwritten without being closed.
+        // handle afterwards. Whatever the target held before is closed first.
         void* value = *(void**)h;
         *(void**)h = null;
+        if (*(void**)target != null) {
+            CloseHandle(*(void**)target);
+        }
         *(void**)target = value;
         return target;
     }
@@ -135,11 +138,10 @@ internal partial class Module1 {
     }
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe _variant_t* AssignVariant(_variant_t* target, _variant_t* varSrc) {
-        // The target must be initialized before VariantCopy, because VariantCopy clears its
-        // destination first and would otherwise free whatever garbage it held.
-        VariantInit((tagVARIANT*)target);
+        // The target already holds a value; VariantCopy clears it first, so a string or
+        // interface it held is freed.
         int result = VariantCopy((tagVARIANT*)target, (tagVARIANT*)varSrc);
-        // A failed copy throws a COM error, leaving the target in its initialized empty state.
+        // A failed copy throws a COM error, leaving the target in its cleared empty state.
         if (result < 0) {
             _com_issue_error(result);
         }
@@ -479,7 +481,6 @@ internal partial class Module1 {
         DesignObj* designObject;
         MapDesignObj* mapObject = lrl(design, id, 1, 1);
         if (mapObject != null) {
-            oxq((AcDbObject*)mapObject);
             // The inner call pair brackets only the replacement step. The outer release call still
             // runs whether or not the object was found.
             lrr(design);
@@ -489,6 +490,8 @@ internal partial class Module1 {
                 pgj((DesignInterface*)design, designObject);
             }
             lrs(design);
+            // Closed only after its design object has been read and replaced.
+            oxq((AcDbObject*)mapObject);
         }
         lru(design);
         return 1;
