@@ -50,6 +50,23 @@ namespace Tests.Cloud
         }
 
         [Fact]
+        public void A_sign_in_request_that_fails_is_reported_and_the_dialog_closes()
+        {
+            AuthHelper auth = _cloud.NewAuthHelper();
+            _cloud.Server.Dispose();
+            List<KeyValuePair<string, string>> shown;
+            // Ends the test if the dialog stays open with nothing to show.
+            using (Timer giveUp = new Timer { Interval = 20000 })
+            {
+                giveUp.Tick += (sender, e) => Application.OpenForms.OfType<frmSignOn>().ToList().ForEach(f => f.Close());
+                giveUp.Start();
+                shown = MessageBoxes.Capture(() => auth.ShowLoginDialog());
+            }
+            Assert.StartsWith("The sign-in page could not be requested: ", Assert.Single(shown).Value);
+            Assert.False(auth.IsLoginComplete());
+        }
+
+        [Fact]
         public void RefreshToken_renews_the_stored_token_and_LogOut_revokes_it()
         {
             AuthHelper auth = _cloud.NewAuthHelper();

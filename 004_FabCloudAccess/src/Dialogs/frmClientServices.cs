@@ -37,6 +37,9 @@ namespace FabCloudAccess.Dialogs
 
         public frmClientServices(string jobId, string jobName, DesktopStorageConsumer storageConsumer)
         {
+            // Must run before Navigate, since webBrowser1 is created here.
+            InitializeComponent();
+
             if (!String.IsNullOrEmpty(jobId) && !String.IsNullOrEmpty(jobName))
             {
                 string landingPage = CloudConfig.AppSetting("landingpage");
@@ -52,9 +55,6 @@ namespace FabCloudAccess.Dialogs
                 string headers = String.Empty;
 
                 CreatePostData(lstPostValues, out bytePostData, out headers);
-
-                // Must run before Navigate, since webBrowser1 is created here.
-                InitializeComponent();
 
                 webBrowser1.Navigate(new Uri(landingPage), "_self", bytePostData, headers);
             }

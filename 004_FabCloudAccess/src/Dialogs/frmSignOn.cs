@@ -70,11 +70,16 @@ namespace FabCloudAccess.Dialogs
 
         /// <summary>
         /// Runs whether DoWork finished or threw, so the spinner is removed on this path either
-        /// way.
+        /// way. When DoWork threw, the error is shown and the dialog, which has no page, closes.
         /// </summary>
         void _processWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {   
             progressBox.Hide();
+            if (e.Error != null)
+            {
+                MessageBox.Show("The sign-in page could not be requested: " + e.Error.Message);
+                Close();
+            }
         }
 
         /// <summary>
@@ -113,6 +118,7 @@ namespace FabCloudAccess.Dialogs
             FetchUri oAuthUrl = RequestAuthorizationUri;
             this.webBrowser1.Url = oAuthUrl(out requestToken);
             this.webBrowser1.Visible = true;
+            progressBox.Hide();
         }
 
 

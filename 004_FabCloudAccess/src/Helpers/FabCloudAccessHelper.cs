@@ -340,7 +340,7 @@ namespace FabCloudAccess.Helpers
             string userId = GetCurrentLoggedInUserId();
             if (!String.IsNullOrEmpty(userId))
             {
-                Uri url = new Uri(CloudConfig.AppSetting("identityUserEntitlements") + userId + "?format=xml");
+                Uri url = new Uri(CloudConfig.AppSetting("identityUserEntitlements") + userId + "?format=json");
 
                 header = OAuthUtil.GetOAuthHeader(url, CloudConfig.AppSetting("identityOAuthConsumerKey"), CloudConfig.AppSetting("identityOAuthConsumerSecret"), _storageConsumer.getToken(), _storageConsumer.getTokenSecret(), "GET", string.Empty);
 
@@ -350,7 +350,7 @@ namespace FabCloudAccess.Helpers
                 if (!String.IsNullOrEmpty(header))
                 {
                     HttpStatusCode status;
-                    string response = caller.Get(url.ToString(), "", out status);
+                    string response = caller.Get(url.ToString(), "json", out status);
 
                     if (status == HttpStatusCode.OK)
                     {
@@ -450,7 +450,7 @@ namespace FabCloudAccess.Helpers
                 List<ServiceEntitlement> entitlements = contract.ServiceEntitlements;
                 // Only the part after the last ':' of the stored name is compared with the
                 // lowercased, trimmed input.
-                service = entitlements.Find(e => this.ParseServiceName(e.ServiceName) == serviceName.ToLower().Trim());
+                service = entitlements?.Find(e => this.ParseServiceName(e.ServiceName) == serviceName.ToLower().Trim());
                 if (service != null)
                 {
                     break;
