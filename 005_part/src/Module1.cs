@@ -4,12 +4,12 @@ using System;
 internal partial class Module1
 {
 
-[System.Runtime.InteropServices.DllImport("oleaut32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="SysFreeString", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("oleaut32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint="SysFreeString", SetLastError=true)]
 [System.Security.SuppressUnmanagedCodeSecurity]
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 internal extern static unsafe void SysFreeString(char* p0);
 
-[System.Runtime.InteropServices.DllImport("oleaut32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="SysAllocString", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("oleaut32.dll", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint="SysAllocString", SetLastError=true)]
 [System.Security.SuppressUnmanagedCodeSecurity]
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 internal extern static unsafe char* SysAllocString(char* p0);
@@ -78,12 +78,14 @@ internal static unsafe int  Initialise(char *configfile)
             // assemblies can be located while the helpers are constructed.
             domain.AssemblyResolve += new ResolveEventHandler(AssemblyHelper.ResolveEventHandler);
             success = InitialiseInternal(AssemblyHelper.configFilePath) ? 1 : 0 ;
-            // This detach is inside the try, so if InitialiseInternal throws, the handler stays
-            // attached to the domain.
-            domain.AssemblyResolve -= new ResolveEventHandler(AssemblyHelper.ResolveEventHandler);
         }
         catch (Exception)
         {
+        }
+        finally
+        {
+            // Detached in finally, so the handler is removed also when InitialiseInternal throws.
+            domain.AssemblyResolve -= new ResolveEventHandler(AssemblyHelper.ResolveEventHandler);
         }
     }
     return success;
