@@ -152,6 +152,31 @@ namespace Tests.ExportMep
         }
 
         [Fact]
+        public void A_part_without_a_system_is_exported_with_an_empty_service()
+        {
+            Hvac.DuctFitting fitting = new Hvac.DuctFitting { PartType = "Elbow", PartSubType = "Round" };
+            Application.DocumentManager.MdiActiveDocument.Database.AddEntity(fitting);
+            string file = Path.Combine(_folder, "export.RIF");
+            Assert.Contains("5 objects processed and saved to " + file, Run(file));
+            Assert.Equal("", ObjectOf(XDocument.Load(file).Root, fitting).Element("services").Element("service").Value);
+        }
+
+        [Fact]
+        public void A_part_that_fails_is_reported_as_a_failure_and_not_as_success()
+        {
+            // Its connector names a layout node that the part does not have.
+            Database db = Application.DocumentManager.MdiActiveDocument.Database;
+            ProfileDefinition profile = new ProfileDefinition { ProfileShape = "Round" };
+            db.AddObject(profile);
+            Hvac.DuctFitting fitting = new Hvac.DuctFitting { PartType = "Elbow", PartSubType = "Round" };
+            fitting.ConnectionComponentMembers.Add(new ConnectionComponentMember { ProfileId = profile.ObjectId, NodeId = 0 });
+            db.AddEntity(fitting);
+            string messages = Run(Path.Combine(_folder, "export.RIF"));
+            Assert.Contains("Export MEP failed: ", messages);
+            Assert.DoesNotContain("executed successfully", messages);
+        }
+
+        [Fact]
         public void A_cancelled_save_dialog_writes_no_file()
         {
             string messages = Run(null);

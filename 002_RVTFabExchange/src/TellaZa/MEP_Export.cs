@@ -45,11 +45,11 @@ namespace TellaZa {
 				exportSaveFilePath = String.Empty;
 				trans = mTransMgr.StartTransaction();
 
-				// Returns null when the user cancels the selection, so the Length check that
-				// follows throws and the catch only aborts the transaction.
+				// Returns null when the user cancels or selects nothing, and then nothing is
+				// exported.
 				ObjectId[] arrOids = GetMemberObjects("\nSelect MEP Items to Export: ");
 
-				if (arrOids.Length > 0) {
+				if (arrOids != null && arrOids.Length > 0) {
 					exportSaveFilePath = promptForSaveFile();
 
 					if (exportSaveFilePath != String.Empty) {
@@ -72,6 +72,7 @@ namespace TellaZa {
 			}
 			catch (System.Exception ex) {
 				trans.Abort();
+				mEditor.WriteMessage("\nExport MEP failed: " + ex.Message);
 			}
 			finally {
 				trans.Dispose();
@@ -135,6 +136,8 @@ namespace TellaZa {
 				}
 			}
 			catch (System.Exception ex) {
+				// Passed on, so the command reports the failure rather than success.
+				throw;
 			}
 			finally {
 				// Runs in finally, so the file is written even if a later object fails; it then
@@ -158,7 +161,7 @@ namespace TellaZa {
 
 				PromptSelectionResult psr = mEditor.GetSelection(pso, filter);
 
-				if (psr.Status == PromptStatus.Cancel) {
+				if (psr.Status != PromptStatus.OK) {
 					return null;
 				}
 
@@ -277,10 +280,12 @@ namespace TellaZa {
 		private string getMepObjSystemName() {
 			string sysName = string.Empty;
 			ObjectId sysId = memberObj.SystemId;
-			// The cast yields null when the system id is not a SystemDefinition, and reading Name
-			// then throws.
-			SystemDefinition sys = mTransMgr.GetObject(sysId, OpenMode.ForRead, true) as SystemDefinition;
-			sysName = sys.Name.ToString();
+			// A part without a system, or whose system id is not a SystemDefinition, keeps an
+			// empty name.
+			SystemDefinition sys = sysId.IsNull ? null : mTransMgr.GetObject(sysId, OpenMode.ForRead, true) as SystemDefinition;
+			if (sys != null) {
+				sysName = sys.Name.ToString();
+			}
 			return sysName;
 		}
 
