@@ -66,8 +66,8 @@ namespace FabricationAddin
             String searchString = "*.addin";
 
 
-            // Each call rebuilds the list, so add-ins from an earlier Load are dropped without
-            // being unloaded.
+            // Each call rebuilds the list; add-ins from an earlier Load are unloaded first.
+            UnloadAllAddins();
             mAddinFiles = new List<AddIn>();
             addinFiles = new List<String>();
             DirectoryInfo userAddInDirectory = new DirectoryInfo(userAddinsFolder);
@@ -100,7 +100,15 @@ namespace FabricationAddin
 
             for (int i = 0; i < addinFiles.Count; i++)
             {
-                addin = ExtractAddinInfo(addinFiles[i]);
+                // A malformed description file is skipped, like one without the required elements.
+                try
+                {
+                    addin = ExtractAddinInfo(addinFiles[i]);
+                }
+                catch (XmlException)
+                {
+                    addin = null;
+                }
 
                 if (addin != null)
                 {
@@ -237,9 +245,8 @@ namespace FabricationAddin
             settings.IgnoreComments = true;
 
             // The settings built above are not passed here, so whitespace and comments are still
-            // read.
-            reader = XmlReader.Create(addinFilePath);
-
+            // read. The reader and its file are closed when reading ends, also on an exception.
+            using (reader = XmlReader.Create(addinFilePath))
             while (reader.Read())
             {
                 if (reader.NodeType == XmlNodeType.Element)
@@ -315,8 +322,9 @@ namespace FabricationAddin
         /// <returns></returns>
         public static bool Execute(int which, ref Exception returnException)
         {
-            // An index out of range returns false and leaves returnException untouched.
-            if(which>=0 && which<mAddinFiles.Count)
+            // An index out of range, or an add-in already unloaded, returns false and leaves
+            // returnException untouched.
+            if(which>=0 && which<mAddinFiles.Count && mAddinFiles[which].AddinAppDomain != null)
             {
                 return mAddinFiles[which].AddinApplication.Execute(ref returnException);
             }
@@ -335,11 +343,12 @@ namespace FabricationAddin
         public static void UnloadAddin(int which)
         {
             // Unlike Execute, an index out of range throws here, and the entry stays in the list
-            // after its domain is unloaded.
+            // after its domain is unloaded, with no domain, so that it is not used again.
             AddIn addinFile = mAddinFiles[which];
             if (addinFile.AddinAppDomain != null)
             {
                 AppDomain.Unload(addinFile.AddinAppDomain);
+                addinFile.AddinAppDomain = null;
             }
 
         }
@@ -350,12 +359,15 @@ namespace FabricationAddin
             {
                 foreach (AddIn addInFile in mAddinFiles)
                 {
+                    // An add-in already unloaded has no domain and is passed over.
+                    if (addInFile.AddinAppDomain == null)
+                        continue;
                     IDisposable disposable = addInFile.AddinApplication as IDisposable;
                     if (disposable != null)
                         disposable.Dispose();
                     // Runs after Dispose so the add-in can clean up while its domain still exists.
                     AppDomain.Unload(addInFile.AddinAppDomain);
-
+                    addInFile.AddinAppDomain = null;
                 }
             }
         }
@@ -363,7 +375,8 @@ namespace FabricationAddin
         public static void Terminate(int which)
         {
             AddIn addInFile = mAddinFiles[which];
-            addInFile.AddinApplication.Terminate();
+            if (addInFile.AddinAppDomain != null)
+                addInFile.AddinApplication.Terminate();
         }
 
         private static bool CheckAddinAssemblyStructure(AddIn addin, ref Exception returnException)

@@ -61,6 +61,8 @@ namespace Tests.AddIns
             folder.Write("missing", "Missing", Path.Combine(folder.Folder, "none", "Missing.dll"), typeof(RecordingAddin).FullName, "MISSING-ID");
             folder.Write("plain", "Plain class", assembly, typeof(NotAnAddin).FullName, "PLAIN-ID");
             folder.Write("internal", "Internal", assembly, typeof(RecordingAddin).FullName, "INTERNAL-ID", "InternalApplication");
+            // A malformed file is skipped and the others still load.
+            File.WriteAllText(Path.Combine(folder.Folder, "broken.addin"), "<AddIn><Name>Broken</AddIn>");
 
             Dictionary<AddIn, Exception> failures = null;
             Assert.True(AddInManager.Load(ref failures));
@@ -107,13 +109,18 @@ namespace Tests.AddIns
         }
 
         [Fact]
-        public void Unloading_removes_each_addin_domain()
+        public void Unloading_removes_each_addin_domain_once()
         {
             AddinFolder folder = new AddinFolder();
             folder.Write("one", "One", AddinFolder.TestAssembly, typeof(RecordingAddin).FullName, "ONE-ID");
             folder.Write("two", "Two", AddinFolder.TestAssembly, typeof(RecordingAddin).FullName, "TWO-ID");
             Dictionary<AddIn, Exception> failures = null;
             Assert.True(AddInManager.Load(ref failures));
+            AppDomain earlier = AddInManager.FindAddinFile(0).AddinAppDomain;
+            // Loading again unloads the domains of the earlier load (Mono reports the unloaded
+            // domain as such, or as a missing remoting server once the new load reuses its id).
+            Assert.True(AddInManager.Load(ref failures));
+            Assert.ThrowsAny<SystemException>(() => earlier.FriendlyName);
             AppDomain first = AddInManager.FindAddinFile(0).AddinAppDomain;
             AppDomain second = AddInManager.FindAddinFile(1).AddinAppDomain;
 
@@ -121,10 +128,13 @@ namespace Tests.AddIns
             Assert.Throws<AppDomainUnloadedException>(() => first.FriendlyName);
             Assert.NotNull(second.FriendlyName);
 
-            AddInManager.Load(ref failures);
+            // The unloaded add-in no longer runs, and unloading all passes it over.
+            Exception error = null;
+            Assert.False(AddInManager.Execute(0, ref error));
+            AddInManager.Terminate(0);
             AddInManager.UnloadAllAddins();
-            Assert.Throws<AppDomainUnloadedException>(() => AddInManager.FindAddinFile(0).AddinAppDomain.FriendlyName);
-            Assert.Throws<AppDomainUnloadedException>(() => AddInManager.FindAddinFile(1).AddinAppDomain.FriendlyName);
+            Assert.Throws<AppDomainUnloadedException>(() => second.FriendlyName);
+            Assert.Equal("", folder.ReadLog());
         }
     }
 }
