@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-// Native types of the module's native half that 003_ATL does not declare, opaque here, in the
-// form 003_ATL uses.
+// Native types of the module's native half that ATL does not declare, opaque here, in the
+// form ATL uses.
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
 internal struct _EXCEPTION_POINTERS
