@@ -867,49 +867,49 @@ unsafe internal partial class Module1
 	internal static bool ShouldRunInitializers()
 	{
 		// Initializers run when the first process check passes and kti is not yet set, or when the
-		// second check passes, ktl is clear and native startup has not begun.
-		return (Module1.opu() && !Module1.kti) || (Module1.opv() && !Module1.ktl && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
+		// second check passes, NativeInitialized is clear and native startup has not begun.
+		return (Module1.opu() && !Module1.kti) || (Module1.opv() && !Module1.NativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool GetInitializedFlag()
 	{
-		return Module1.ktk;
+		return Module1.ModuleInitialized;
 	}
 
-	internal static void ResetExitCount()
+	internal static void ResetUnloadEventCount()
 	{
-		Module1.ktg = 0;
+		Module1.UnloadEventCount = 0;
 	}
 
-	internal static void ResetExitState()
+	internal static void ResetUnloadEventSignal()
 	{
-		Module1.kte = 0;
+		Module1.UnloadEventSignal = 0;
 	}
 
-	internal static void ResetExitFlag()
+	internal static void ResetShutdownRequested()
 	{
-		Module1.ksv = false;
+		Module1.ShutdownRequested = false;
 	}
 
-	internal static void ResetStateSt()
+	internal static void ResetPrimaryProgress()
 	{
-		Module1.kst = e.Progress.State.NotRequested;
+		Module1.PrimaryProgress = e.Progress.State.NotRequested;
 	}
 
-	internal static void ResetStateTb()
+	internal static void ResetTertiaryProgress()
 	{
-		Module1.ktb = e.Progress.State.NotRequested;
+		Module1.TertiaryProgress = e.Progress.State.NotRequested;
 	}
 
-	internal static void ResetStateTj()
+	internal static void ResetFinalProgress()
 	{
-		Module1.ktj = e.Progress.State.NotRequested;
+		Module1.FinalProgress = e.Progress.State.NotRequested;
 	}
 
-	internal static void ResetStateSy()
+	internal static void ResetSecondaryProgress()
 	{
-		Module1.ksy = e.Progress.State.NotRequested;
+		Module1.SecondaryProgress = e.Progress.State.NotRequested;
 	}
 
 	[SecurityCritical]
@@ -935,43 +935,43 @@ unsafe internal partial class Module1
 	}
 
 	/// <summary>
-	/// Runs the exit callback, then undoes runtime startup only if ktu shows it happened, and
-	/// resets the flags so startup can run again.
+	/// Runs the exit callback, then undoes runtime startup only if NativeRuntimeStarted shows it
+	/// happened, and resets the flags so startup can run again.
 	/// </summary>
 	[SecurityCritical]
 	internal static int OnProcessExit(void *cookie)
 	{
 		Module1._exit_callback();
 		Module1.kti = false;
-		bool runtimeStarted = Module1.ktu;
+		bool runtimeStarted = Module1.NativeRuntimeStarted;
 		if (runtimeStarted)
 		{
 			Module1._cexit();
 			Module1.__native_startup_state = __enative_startup_state.__uninitialized;
-			Module1.ktu = false;
+			Module1.NativeRuntimeStarted = false;
 		}
-		Module1.ktl = false;
+		Module1.NativeInitialized = false;
 		return 0;
 	}
 
 	/// <summary>
-	/// kte makes the body run only once even when several unload events fire. The final cleanup
-	/// runs only when this call drops the ktm count to zero.
+	/// UnloadEventSignal makes the body run only once even when several unload events fire. The
+	/// final cleanup runs only when this call drops LoadedDomainCount to zero.
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[PrePrepareMethod]
 	[SecurityCritical]
 	internal static void OnModuleUnload(object source, EventArgs arguments)
 	{
-		bool hasExits = Module1.ktg != 0;
+		bool hasExits = Module1.UnloadEventCount != 0;
 		if (hasExits)
 		{
 			// Interlocked.Exchange returns the previous value, so only the first caller sees 0
 			// here.
-			bool firstCall = Interlocked.Exchange(ref Module1.kte, 1) == 0;
+			bool firstCall = Interlocked.Exchange(ref Module1.UnloadEventSignal, 1) == 0;
 			if (firstCall)
 			{
-				bool lastReference = Interlocked.Decrement(ref Module1.ktm) == 0;
+				bool lastReference = Interlocked.Decrement(ref Module1.LoadedDomainCount) == 0;
 				Module1.RunAppExitCallback();
 				bool finish = lastReference;
 				if (finish)
@@ -993,7 +993,7 @@ unsafe internal partial class Module1
 	{
 		try
 		{
-			bool lastReference = Interlocked.Decrement(ref Module1.ktm) == 0;
+			bool lastReference = Interlocked.Decrement(ref Module1.LoadedDomainCount) == 0;
 			Module1.RunAppExitCallback();
 			bool finish = lastReference;
 			if (finish)
@@ -1026,7 +1026,8 @@ unsafe internal partial class Module1
 	internal static void TryLoadModule(e.LanguageSupport *support)
 	{
 		// The increment sits in an empty try's finally block, so it cannot be cut short by an
-		// asynchronous abort. referenceTaken therefore always reflects whether ktm was raised.
+		// asynchronous abort. referenceTaken therefore always reflects whether LoadedDomainCount was
+		// raised.
 		bool referenceTaken = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
@@ -1038,7 +1039,7 @@ unsafe internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref Module1.ktm);
+				Interlocked.Increment(ref Module1.LoadedDomainCount);
 				referenceTaken = true;
 			}
 			// If this step throws, the count taken above is released, and the message stored in

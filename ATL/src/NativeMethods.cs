@@ -31,40 +31,40 @@ internal partial class Module1
 	internal static unsafe delegate*<void>* __onexitend_app_domain;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State kst;
+	internal static e.Progress.State PrimaryProgress;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State ksy;
+	internal static e.Progress.State SecondaryProgress;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State ktb;
+	internal static e.Progress.State TertiaryProgress;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State ktj;
+	internal static e.Progress.State FinalProgress;
 
 	[FixedAddressValueType]
-	internal static bool ksv;
+	internal static bool ShutdownRequested;
 
 	[FixedAddressValueType]
 	internal static bool kti;
 
 	[FixedAddressValueType]
-	internal static bool ktk;
+	internal static bool ModuleInitialized;
 
 	[FixedAddressValueType]
-	internal static bool ktl;
+	internal static bool NativeInitialized;
 
 	[FixedAddressValueType]
-	internal static bool ktu;
+	internal static bool NativeRuntimeStarted;
 
 	[FixedAddressValueType]
-	internal static int kte;
+	internal static int UnloadEventSignal;
 
 	[FixedAddressValueType]
-	internal static int ktg;
+	internal static int UnloadEventCount;
 
 	[FixedAddressValueType]
-	internal static int ktm;
+	internal static int LoadedDomainCount;
 
 	[FixedAddressValueType]
 	internal static int kvv;

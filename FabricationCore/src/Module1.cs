@@ -1266,14 +1266,14 @@ internal static partial class Module1
 	internal static bool ShouldInitializeNative()
 	{
 		// Native initialization is wanted when the first condition holds and aek is not yet set,
-		// or when the second holds, aen is not set and native startup has not begun.
-		return (amx() && !aek) || (amy() && !aen && __native_startup_state == __enative_startup_state.__uninitialized);
+		// or when the second holds, NativeInitialized is not set and native startup has not begun.
+		return (amx() && !aek) || (amy() && !NativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsModuleInitialized()
 	{
-		return aem;
+		return ModuleInitialized;
 	}
 
 	internal static void ResetUnloadEventCount()
@@ -1321,7 +1321,7 @@ internal static partial class Module1
 	{
 		// Sets the failure text before running the step so an exception from anb is reported with
 		// this message.
-		SetGcHandleTarget((qg*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetGcHandleTarget((GcHandleSlot*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		anb();
 	}
 
@@ -1331,7 +1331,7 @@ internal static partial class Module1
 	{
 		// Same pattern as above: the message must be set before registering, because the load path
 		// reads it back on failure.
-		SetGcHandleTarget((qg*)support, "The C++ module failed to load during registration for the unload events.\n");
+		SetGcHandleTarget((GcHandleSlot*)support, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterUnloadHandler(new EventHandler(OnUnloadEvent));
 	}
 
@@ -1348,15 +1348,15 @@ internal static partial class Module1
 		// initialized.
 		_exit_callback();
 		aek = false;
-		// _cexit and the startup-state reset run only when aew is set, and aew is cleared right
-		// after, so a second call does not run C runtime exit again.
-		if (aew)
+		// _cexit and the startup-state reset run only when NativeRuntimeStarted is set, and it is
+		// cleared right after, so a second call does not run C runtime exit again.
+		if (NativeRuntimeStarted)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
-			aew = false;
+			NativeRuntimeStarted = false;
 		}
-		aen = false;
+		NativeInitialized = false;
 		return 0;
 	}
 
@@ -1371,15 +1371,15 @@ internal static partial class Module1
 		// test, or a module that never registered would still consume the signal.
 		if (UnloadEventCount != 0 && Interlocked.Exchange(ref UnloadEventSignal, 1) == 0)
 		{
-			// Interlocked.Decrement returns the new count, so only the call that brings aeo from 1
-			// to 0 sees lastDomain true. The test is taken before the exit callback runs so the
+			// Interlocked.Decrement returns the new count, so only the call that brings
+			// LoadedDomainCount from 1 to 0 sees lastDomain true. The test is taken before the exit callback runs so the
 			// result cannot be affected by work that callback does.
-			bool lastDomain = Interlocked.Decrement(ref aeo) == 0;
+			bool lastDomain = Interlocked.Decrement(ref LoadedDomainCount) == 0;
 			RunAppExitCallback();
 			if (lastDomain)
 			{
 				// The final teardown runs only when no other loaded domain still holds a count in
-				// aeo.
+				// LoadedDomainCount.
 				ant();
 			}
 		}
@@ -1392,10 +1392,10 @@ internal static partial class Module1
 	{
 		try
 		{
-			// Undoes the increment made in LoadNativeModule so a failed load does not leave aeo
-			// counting a domain that never finished loading; the same last-domain rule as
+			// Undoes the increment made in LoadNativeModule so a failed load does not leave
+			// LoadedDomainCount counting a domain that never finished loading; the same last-domain rule as
 			// OnUnloadEvent applies.
-			bool lastDomain = Interlocked.Decrement(ref aeo) == 0;
+			bool lastDomain = Interlocked.Decrement(ref LoadedDomainCount) == 0;
 			RunAppExitCallback();
 			if (lastDomain)
 			{
@@ -1413,14 +1413,14 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe LanguageSupport* AllocateLanguageHandle(LanguageSupport* support)
 	{
-		AllocateGcHandle((qg*)support);
+		AllocateGcHandle((GcHandleSlot*)support);
 		return support;
 	}
 
 	[SecurityCritical]
 	internal static unsafe void FreeLanguageHandle(LanguageSupport* support)
 	{
-		FreeGcHandle((qg*)support);
+		FreeGcHandle((GcHandleSlot*)support);
 	}
 
 	[SecurityCritical]
@@ -1428,15 +1428,15 @@ internal static partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal static unsafe void LoadNativeModule(LanguageSupport* support)
 	{
-		// Records whether aeo was incremented, so the catch block releases the count only when it
-		// was actually taken.
+		// Records whether LoadedDomainCount was incremented, so the catch block releases the count
+		// only when it was actually taken.
 		bool counted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
 			// Stores the failure text in the handle first, so a failure anywhere after this point
 			// reports this message through GetGcHandleTarget.
-			SetGcHandleTarget((qg*)support, "The C++ module failed to load.\n");
+			SetGcHandleTarget((GcHandleSlot*)support, "The C++ module failed to load.\n");
 			// The increment sits in a finally block of a constrained region so that a thread abort
 			// cannot land between the increment and setting counted; the count and the flag always
 			// change together.
@@ -1446,7 +1446,7 @@ internal static partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref aeo);
+				Interlocked.Increment(ref LoadedDomainCount);
 				counted = true;
 			}
 			anq(support);
@@ -1459,13 +1459,13 @@ internal static partial class Module1
 			}
 			// The message comes from the handle's current target, which each loading stage
 			// overwrites with its own text, so the thrown error names the last stage that started.
-			ThrowModuleLoadException(GetGcHandleTarget((qg*)support), exception);
+			ThrowModuleLoadException(GetGcHandleTarget((GcHandleSlot*)support), exception);
 		}
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe qg* AllocateGcHandle(qg* handle)
+	internal static unsafe GcHandleSlot* AllocateGcHandle(GcHandleSlot* handle)
 	{
 		// Allocates a normal GCHandle with no target and stores its IntPtr in the first
 		// pointer-sized slot of handle. FreeGcHandle must later be called on the same slot, or the
@@ -1477,7 +1477,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeGcHandle(qg* handle)
+	internal static unsafe void FreeGcHandle(GcHandleSlot* handle)
 	{
 		// Reads back the pointer stored by AllocateGcHandle; calling this twice, or before
 		// allocation, passes an invalid or null IntPtr to GCHandle.FromIntPtr.
@@ -1488,7 +1488,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe qg* SetGcHandleTarget(qg* handle, string text)
+	internal static unsafe GcHandleSlot* SetGcHandleTarget(GcHandleSlot* handle, string text)
 	{
 		GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(void**)handle));
 		// Replaces the previous target; only the latest text is kept.
@@ -1497,7 +1497,7 @@ internal static partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe string GetGcHandleTarget(qg* handle)
+	internal static unsafe string GetGcHandleTarget(GcHandleSlot* handle)
 	{
 		GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(void**)handle));
 		// The cast assumes the target was set through SetGcHandleTarget with a string; any other

@@ -25,16 +25,16 @@ internal static partial class Module1
 	internal static bool aek;
 
 	[FixedAddressValueType]
-	internal static bool aem;
+	internal static bool ModuleInitialized;
 
 	[FixedAddressValueType]
-	internal static bool aen;
+	internal static bool NativeInitialized;
 
 	[FixedAddressValueType]
-	internal static bool aew;
+	internal static bool NativeRuntimeStarted;
 
 	[FixedAddressValueType]
-	internal static int aeo;
+	internal static int LoadedDomainCount;
 
 	[FixedAddressValueType]
 	internal static ulong agr;

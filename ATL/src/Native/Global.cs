@@ -320,30 +320,6 @@ internal struct AcUniqueString
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct adu
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 1)]
-[NativeCppClass]
-internal struct adv
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 1)]
-[NativeCppClass]
-internal struct adw
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 1)]
-[NativeCppClass]
-internal struct adx
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 1)]
-[NativeCppClass]
 internal struct adz
 {
 }
