@@ -837,22 +837,22 @@ unsafe internal partial class Module1
 
 	internal static void ThrowNestedModuleException(Exception innerException, Exception nestedException)
 	{
-		throw new e.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new e.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
 	{
-		throw new e.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	internal static void RegisterUnloadHandler(EventHandler handler)
 	{
-		e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[SecuritySafeCritical]
@@ -894,26 +894,26 @@ unsafe internal partial class Module1
 
 	internal static void ResetPrimaryProgress()
 	{
-		Module1.PrimaryProgress = e.Progress.State.NotRequested;
+		Module1.PrimaryProgress = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
 	internal static void ResetTertiaryProgress()
 	{
-		Module1.TertiaryProgress = e.Progress.State.NotRequested;
+		Module1.TertiaryProgress = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
 	internal static void ResetFinalProgress()
 	{
-		Module1.FinalProgress = e.Progress.State.NotRequested;
+		Module1.FinalProgress = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
 	internal static void ResetSecondaryProgress()
 	{
-		Module1.SecondaryProgress = e.Progress.State.NotRequested;
+		Module1.SecondaryProgress = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
 	[SecurityCritical]
-	internal static void OnAppDomainInitFailed(e.LanguageSupport *support)
+	internal static void OnAppDomainInitFailed(CrtImplementationDetails.LanguageSupport *support)
 	{
 		Module1.SetGcHandleTarget((GcHandleSlot*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		Module1.opy();
@@ -921,7 +921,7 @@ unsafe internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static void OnUnloadRegistrationFailed(e.LanguageSupport *support)
+	internal static void OnUnloadRegistrationFailed(CrtImplementationDetails.LanguageSupport *support)
 	{
 		Module1.SetGcHandleTarget((GcHandleSlot*)support, "The C++ module failed to load during registration for the unload events.\n");
 		EventHandler eventHandler = new EventHandler(Module1.OnModuleUnload);
@@ -989,7 +989,7 @@ unsafe internal partial class Module1
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void ReleaseOnFailure(e.LanguageSupport *support, Exception innerException)
+	internal static void ReleaseOnFailure(CrtImplementationDetails.LanguageSupport *support, Exception innerException)
 	{
 		try
 		{
@@ -1008,14 +1008,14 @@ unsafe internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static e.LanguageSupport *AllocateHandleSlot(e.LanguageSupport *support)
+	internal static CrtImplementationDetails.LanguageSupport *AllocateHandleSlot(CrtImplementationDetails.LanguageSupport *support)
 	{
 		Module1.AllocateGcHandle((GcHandleSlot*)support);
 		return support;
 	}
 
 	[SecurityCritical]
-	internal static void FreeHandleSlot(e.LanguageSupport *support)
+	internal static void FreeHandleSlot(CrtImplementationDetails.LanguageSupport *support)
 	{
 		Module1.FreeGcHandle((GcHandleSlot*)support);
 	}
@@ -1023,7 +1023,7 @@ unsafe internal partial class Module1
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void TryLoadModule(e.LanguageSupport *support)
+	internal static void TryLoadModule(CrtImplementationDetails.LanguageSupport *support)
 	{
 		// The increment sits in an empty try's finally block, so it cannot be cut short by an
 		// asynchronous abort. referenceTaken therefore always reflects whether LoadedDomainCount was
@@ -1277,7 +1277,7 @@ unsafe internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetModuleHandleOfThis()
 	{
-		return typeof(e.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[SecurityCritical]

@@ -31,16 +31,16 @@ internal partial class Module1
 	internal static unsafe delegate*<void>* __onexitend_app_domain;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State PrimaryProgress;
+	internal static CrtImplementationDetails.Progress.State PrimaryProgress;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State SecondaryProgress;
+	internal static CrtImplementationDetails.Progress.State SecondaryProgress;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State TertiaryProgress;
+	internal static CrtImplementationDetails.Progress.State TertiaryProgress;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State FinalProgress;
+	internal static CrtImplementationDetails.Progress.State FinalProgress;
 
 	[FixedAddressValueType]
 	internal static bool ShutdownRequested;
@@ -1117,7 +1117,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void oqm(e.LanguageSupport * p0);
+	internal static extern unsafe void oqm(CrtImplementationDetails.LanguageSupport * p0);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]

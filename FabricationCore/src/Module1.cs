@@ -6,7 +6,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
-using b;
+using CrtImplementationDetails;
 
 internal static partial class Module1
 {

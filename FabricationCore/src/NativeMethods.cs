@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
-using b;
+using CrtImplementationDetails;
 
 /// <summary>
 /// What the managed half reads from its native half and that Module1.cs does not declare: the

@@ -2,8 +2,9 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-// C++ runtime support of the module's managed half: the types its load and unload glue names.
-namespace b
+// C++ runtime support of the module's managed half, which FabricationCore's glue shares: the types
+// their load and unload glue names.
+namespace CrtImplementationDetails
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
