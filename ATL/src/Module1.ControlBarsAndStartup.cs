@@ -40,9 +40,9 @@ unsafe internal partial class Module1
 		bool deleteMemory = (flags & 1U) != 0U;
 		if (deleteMemory)
 		{
-			Module1.@delete((void *)endPoint);
+			Module1.@delete(endPoint);
 		}
-		return (void *)endPoint;
+		return endPoint;
 	}
 
 	internal static void DestroyQv(NativeBlock32Slot35 *block)
@@ -568,9 +568,9 @@ unsafe internal partial class Module1
 		bool deleteMemory = (flags & 1U) != 0U;
 		if (deleteMemory)
 		{
-			Module1.@delete((void *)node);
+			Module1.@delete(node);
 		}
-		return (void *)node;
+		return node;
 	}
 
 	internal static void* DisposeItemConnectivity(ItemConnectivity *connectivity, uint flags)
@@ -579,9 +579,9 @@ unsafe internal partial class Module1
 		bool deleteMemory = (flags & 1U) != 0U;
 		if (deleteMemory)
 		{
-			Module1.@delete((void *)connectivity);
+			Module1.@delete(connectivity);
 		}
-		return (void *)connectivity;
+		return connectivity;
 	}
 
 	internal static void* DisposeCadConnectivity(CadConnectivity *connectivity, uint flags)
@@ -590,9 +590,9 @@ unsafe internal partial class Module1
 		bool deleteMemory = (flags & 1U) != 0U;
 		if (deleteMemory)
 		{
-			Module1.@delete((void *)connectivity);
+			Module1.@delete(connectivity);
 		}
-		return (void *)connectivity;
+		return connectivity;
 	}
 
 	internal static void DestroyAnv(NativeBlock32Slot52 *block)
@@ -611,9 +611,9 @@ unsafe internal partial class Module1
 		bool deleteMemory = (flags & 1U) != 0U;
 		if (deleteMemory)
 		{
-			Module1.@delete((void *)holder);
+			Module1.@delete(holder);
 		}
-		return (void *)holder;
+		return holder;
 	}
 
 	internal static void FinalizeAnv(NativeBlock32Slot52 *block)
@@ -658,9 +658,9 @@ unsafe internal partial class Module1
 		bool deleteMemory = (flags & 1U) != 0U;
 		if (deleteMemory)
 		{
-			Module1.@delete((void *)info);
+			Module1.@delete(info);
 		}
-		return (void *)info;
+		return info;
 	}
 
 	/// <summary>
@@ -680,9 +680,9 @@ unsafe internal partial class Module1
 		bool deleteMemory = (flags & 1U) != 0U;
 		if (deleteMemory)
 		{
-			Module1.@delete((void *)file);
+			Module1.@delete(file);
 		}
-		return (void *)file;
+		return file;
 	}
 
 	internal static int OnSpoolerCommand(Spooler *spooler, CommandEvt *ev)
@@ -753,9 +753,9 @@ unsafe internal partial class Module1
 		bool deleteMemory = (flags & 1U) != 0U;
 		if (deleteMemory)
 		{
-			Module1.@delete((void *)data);
+			Module1.@delete(data);
 		}
-		return (void *)data;
+		return data;
 	}
 
 	/// <summary>
@@ -800,19 +800,19 @@ unsafe internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsProcessAttached()
 	{
-		return ((Module1.__native_dllmain_reason == uint.MaxValue) ? 0 : 1) != 0;
+		return Module1.__native_dllmain_reason != uint.MaxValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDllProcessAttach()
 	{
-		return ((Module1.__native_dllmain_reason == 1U) ? 1 : 0) != 0;
+		return Module1.__native_dllmain_reason == 1U;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDllProcessDetach()
 	{
-		return ((Module1.__native_dllmain_reason == 0U) ? 1 : 0) != 0;
+		return Module1.__native_dllmain_reason == 0U;
 	}
 
 	/// <summary>
@@ -858,7 +858,7 @@ unsafe internal partial class Module1
 	[SecuritySafeCritical]
 	internal static int KeepAliveCookie(void *cookie)
 	{
-		GC.KeepAlive(2147483647);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 
@@ -973,8 +973,7 @@ unsafe internal partial class Module1
 			{
 				bool lastReference = Interlocked.Decrement(ref Module1.LoadedDomainCount) == 0;
 				Module1.RunAppExitCallback();
-				bool finish = lastReference;
-				if (finish)
+				if (lastReference)
 				{
 					Module1.oqp();
 				}
@@ -995,8 +994,7 @@ unsafe internal partial class Module1
 		{
 			bool lastReference = Interlocked.Decrement(ref Module1.LoadedDomainCount) == 0;
 			Module1.RunAppExitCallback();
-			bool finish = lastReference;
-			if (finish)
+			if (lastReference)
 			{
 				Module1.oqp();
 			}
@@ -1048,8 +1046,7 @@ unsafe internal partial class Module1
 		}
 		catch (Exception innerException)
 		{
-			bool release = referenceTaken;
-			if (release)
+			if (referenceTaken)
 			{
 				Module1.ReleaseOnFailure(support, innerException);
 			}
@@ -1129,7 +1126,7 @@ unsafe internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasHandle()
 	{
-		return ((Module1.ord() == null) ? 0 : 1) != 0;
+		return Module1.ord() != null;
 	}
 
 	/// <summary>

@@ -18,9 +18,9 @@ internal partial class Module1 {
                 // When source and destination share a buffer the ranges can overlap. memmove_s
                 // copies correctly in that case, while memcpy_s does not. The limit is nBufLen
                 // ints, so nBufLen 10 and nCount 3 pass 40 bytes of room and 12 bytes to copy.
-                memmove_s((void*)pDest, nBufLen * 4ul, (void*)pSource, nCount * 4ul);
+                memmove_s(pDest, nBufLen * 4ul, pSource, nCount * 4ul);
             } else {
-                memcpy_s((void*)pDest, nBufLen * 4ul, (void*)pSource, nCount * 4ul);
+                memcpy_s(pDest, nBufLen * 4ul, pSource, nCount * 4ul);
             }
         }
     }
@@ -32,9 +32,9 @@ internal partial class Module1 {
             if (bSameBuffer) {
                 // Each element is 8 bytes. A buffer of 5 ids has 40 bytes of room, and 2 ids copy
                 // 16 bytes.
-                memmove_s((void*)pDest, nBufLen * 8ul, (void*)pSource, nCount * 8ul);
+                memmove_s(pDest, nBufLen * 8ul, pSource, nCount * 8ul);
             } else {
-                memcpy_s((void*)pDest, nBufLen * 8ul, (void*)pSource, nCount * 8ul);
+                memcpy_s(pDest, nBufLen * 8ul, pSource, nCount * 8ul);
             }
         }
     }
@@ -109,7 +109,7 @@ internal partial class Module1 {
     internal static unsafe bool ReleaseObjectIds(ResourceHandle* array, AcDbObjectId* pBuf, ulong nCount) {
         // A null buffer is skipped, and true is always returned.
         if (pBuf != null) {
-            ReleaseBuffer((void*)pBuf);
+            ReleaseBuffer(pBuf);
         }
         return true;
     }
@@ -174,7 +174,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -188,7 +188,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -202,7 +202,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -216,7 +216,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -230,7 +230,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -244,7 +244,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -258,7 +258,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -272,7 +272,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -286,7 +286,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -300,7 +300,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -314,7 +314,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -328,7 +328,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -342,7 +342,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -356,7 +356,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (Storable*)created;
@@ -382,7 +382,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         return (AcRxObject*)created;
@@ -493,30 +493,30 @@ internal partial class Module1 {
         // returned either way.
         DestroyFace3D(face);
         if ((flags & 1u) != 0u) {
-            delete((void*)face);
+            delete(face);
         }
-        return (void*)face;
+        return face;
     }
     internal static unsafe void* DisposeTeeInfo(TeeInfoClass* teeInfo, uint flags) {
         // Nothing is destroyed here, only freed when bit 1 is set.
         if ((flags & 1u) != 0u) {
-            delete((void*)teeInfo);
+            delete(teeInfo);
         }
-        return (void*)teeInfo;
+        return teeInfo;
     }
     internal static unsafe void* DisposeEntityList(AnEntityList* list, uint flags) {
         ClearFgCache((EntityListBase*)list);
         if ((flags & 1u) != 0u) {
-            delete((void*)list);
+            delete(list);
         }
-        return (void*)list;
+        return list;
     }
     internal static unsafe void* DisposePointList(Point3DList* list, uint flags) {
         ClearEzState((Point3DListBase*)list);
         if ((flags & 1u) != 0u) {
-            delete((void*)list);
+            delete(list);
         }
-        return (void*)list;
+        return list;
     }
     internal static unsafe void ClearAlg(AlgArray* array) {
         ClearAlgCore(array, 0);
@@ -583,9 +583,9 @@ internal partial class Module1 {
     internal static unsafe void* DisposeTakeOffParams(TakeOffParams* parameters, uint flags) {
         DestroyTakeOffParams(parameters);
         if ((flags & 1u) != 0u) {
-            delete((void*)parameters);
+            delete(parameters);
         }
-        return (void*)parameters;
+        return parameters;
     }
     internal static unsafe int ElevationDlgCommand(ElevationDlg* dialog, CommandEvt* ev) {
         // The dialog is ended before the apply step runs. The A and B variants below follow the
@@ -650,9 +650,9 @@ internal partial class Module1 {
     internal static unsafe void* DisposeRunToEndFiller(RunToEndFiller* filler, uint flags) {
         DestroyRunToEndFiller(filler);
         if ((flags & 1u) != 0u) {
-            delete((void*)filler);
+            delete(filler);
         }
-        return (void*)filler;
+        return filler;
     }
     internal static unsafe int HasGfnHandle(GFNParams* parameters) {
         int hasHandle;
@@ -670,9 +670,9 @@ internal partial class Module1 {
     internal static unsafe void* DisposeDiskFile(DiskFile* file, uint flags) {
         DestroyDiskFile(file);
         if ((flags & 1u) != 0u) {
-            delete((void*)file);
+            delete(file);
         }
-        return (void*)file;
+        return file;
     }
     internal static unsafe void PositionDlgInit(PositionDlg* dialog) {
         // Setup or clear always comes before refresh, so the refresh shows the new state.
@@ -786,9 +786,9 @@ internal partial class Module1 {
     internal static unsafe void* DisposeFONode(FONode* node, uint flags) {
         DestroyFONode(node);
         if ((flags & 1u) != 0u) {
-            delete((void*)node);
+            delete(node);
         }
-        return (void*)node;
+        return node;
     }
     internal static unsafe CRuntimeClass* GetRuntimeClass() {
         return GetBaseRuntimeClass();
@@ -870,9 +870,9 @@ internal partial class Module1 {
                 // Each element is an 8-byte pointer, and only the pointers are copied, not the
                 // strings they refer to. Overlapping ranges within one buffer go through
                 // memmove_s.
-                memmove_s((void*)pDest, nBufLen * 8ul, (void*)pSource, nCount * 8ul);
+                memmove_s(pDest, nBufLen * 8ul, pSource, nCount * 8ul);
             } else {
-                memcpy_s((void*)pDest, nBufLen * 8ul, (void*)pSource, nCount * 8ul);
+                memcpy_s(pDest, nBufLen * 8ul, pSource, nCount * 8ul);
             }
         }
     }
@@ -880,7 +880,7 @@ internal partial class Module1 {
     internal static unsafe bool ReleaseUniqueStrings(UniqueStringArray* array, AcUniqueString** pBuf, ulong nCount) {
         // A null buffer is skipped, and true is always returned.
         if (pBuf != null) {
-            ReleaseBuffer((void*)pBuf);
+            ReleaseBuffer(pBuf);
         }
         return true;
     }
@@ -920,9 +920,9 @@ internal partial class Module1 {
     internal static unsafe void* DisposeShellFolder(wShellFolder* folder, uint flags) {
         DestroyShellFolder(folder);
         if ((flags & 1u) != 0u) {
-            delete((void*)folder);
+            delete(folder);
         }
-        return (void*)folder;
+        return folder;
     }
     internal static unsafe int HyperLinkListCommand(HyperLinkList* list, CommandEvt* ev) {
         // The result is read before the frame is closed, so it is captured while the dialog still
@@ -941,7 +941,7 @@ internal partial class Module1 {
     internal static unsafe bool ReleaseVector3dBuffer(Vector3dArray* array, AcGeVector3d* pBuf, ulong nCount) {
         // A null buffer is skipped, and true is always returned.
         if (pBuf != null) {
-            ReleaseBuffer((void*)pBuf);
+            ReleaseBuffer(pBuf);
         }
         return true;
     }
@@ -953,9 +953,9 @@ internal partial class Module1 {
             if (bSameBuffer) {
                 // Each vector is 24 bytes (three doubles). nBufLen 4 gives 96 bytes of room, and
                 // nCount 2 copies 48 bytes.
-                memmove_s((void*)pDest, nBufLen * 24ul, (void*)pSource, nCount * 24ul);
+                memmove_s(pDest, nBufLen * 24ul, pSource, nCount * 24ul);
             } else {
-                memcpy_s((void*)pDest, nBufLen * 24ul, (void*)pSource, nCount * 24ul);
+                memcpy_s(pDest, nBufLen * 24ul, pSource, nCount * 24ul);
             }
         }
     }

@@ -20,7 +20,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe char* CopyBstr(ATL.CComBSTR* bstr) {
         ulong text = (ulong)(*(long*)bstr);
-        if ((byte)(text == 0ul ? 1 : 0) != 0) {
+        if (text == 0ul) {
             return null;
         }
         if (text != 0ul) {
@@ -32,7 +32,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsBstrEmpty(ATL.CComBSTR* bstr) {
-        return (byte)(*(long*)bstr == 0L ? 1 : 0) != 0;
+        return *(long*)bstr == 0L;
     }
     /// <summary>
     /// Returns the VariantCopy HRESULT unchanged. The caller must check it; nothing is thrown here.
@@ -88,7 +88,7 @@ internal partial class Module1 {
     internal static unsafe std.exception_ptr* CopyExceptionPtr(std.exception_ptr* target, std.exception_ptr* source) {
         // Copies through the runtime helper rather than bit by bit, so the shared exception
         // reference count stays right.
-        __ExceptionPtrCopy((void*)target, (void*)source);
+        __ExceptionPtrCopy(target, source);
         return target;
     }
     internal static unsafe void ResetIteratorBase(std._Iterator_base12* iterator) {
@@ -218,9 +218,9 @@ internal partial class Module1 {
     internal static unsafe void* DeleteMapDocData(MapDocData* data, uint flags) {
         mrn(data);
         if ((flags & 1u) != 0u) {
-            delete((void*)data);
+            delete(data);
         }
-        return (void*)data;
+        return data;
     }
     internal static unsafe void ClearAesCache(NativeBlock32Slot111* block) {
         lfl(block, 0);
@@ -245,32 +245,32 @@ internal partial class Module1 {
     internal static unsafe void* DeleteFillObject(FillObject* fill, uint flags) {
         njb(fill);
         if ((flags & 1u) != 0u) {
-            delete((void*)fill);
+            delete(fill);
         }
-        return (void*)fill;
+        return fill;
     }
     internal static unsafe void ResetPointFilter(AcEdInputPointFilter* filter) {
     }
     internal static unsafe void* DeleteStraightRun(StraightRun* run, uint flags) {
         oom(run);
         if ((flags & 1u) != 0u) {
-            delete((void*)run);
+            delete(run);
         }
-        return (void*)run;
+        return run;
     }
     internal static unsafe void* DeleteBendFillObject(BendFillObject* bend, uint flags) {
         lpl(bend);
         if ((flags & 1u) != 0u) {
-            delete((void*)bend);
+            delete(bend);
         }
-        return (void*)bend;
+        return bend;
     }
     internal static unsafe void* DeleteOffsetFillObject(OffsetFillObject* offset, uint flags) {
         ogt(offset);
         if ((flags & 1u) != 0u) {
-            delete((void*)offset);
+            delete(offset);
         }
-        return (void*)offset;
+        return offset;
     }
     internal static unsafe int* GetIntSlot(gx* array, int which) {
         return lkr(array, which);
@@ -369,23 +369,23 @@ internal partial class Module1 {
     internal static unsafe void* DeleteFillJob(FillJob* job, uint flags) {
         niv(job);
         if ((flags & 1u) != 0u) {
-            delete((void*)job);
+            delete(job);
         }
-        return (void*)job;
+        return job;
     }
     internal static unsafe void* DeleteCompass(Compass* compass, uint flags) {
         ojd(compass);
         if ((flags & 1u) != 0u) {
-            delete((void*)compass);
+            delete(compass);
         }
-        return (void*)compass;
+        return compass;
     }
     internal static unsafe void* DeleteModelCache(ModelCache* cache, uint flags) {
         oeb(cache);
         if ((flags & 1u) != 0u) {
-            delete((void*)cache);
+            delete(cache);
         }
-        return (void*)cache;
+        return cache;
     }
     internal static unsafe void ClearAfhCache(NativeBlock32Slot71* block) {
         lml(block, 0);
@@ -628,9 +628,9 @@ internal partial class Module1 {
     internal static unsafe void* DeleteMultiServiceFiller(MultiServiceLineFiller* filler, uint flags) {
         pak(filler);
         if ((flags & 1u) != 0u) {
-            delete((void*)filler);
+            delete(filler);
         }
-        return (void*)filler;
+        return filler;
     }
     internal static unsafe void OnMslObjectRemoved(CadMSLInterface* msl, MultipleServiceLineObj* obj) {
     }
@@ -720,7 +720,7 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsNullObjectId(AcDbObjectId* id) {
         // A zero stub pointer means a null id.
-        return (byte)(*(long*)id == 0L ? 1 : 0) != 0;
+        return *(long*)id == 0L;
     }
     internal static unsafe void ClearIcState(ic* list) {
         mbc(list);
@@ -890,9 +890,9 @@ internal partial class Module1 {
                 // Overlapping ranges in one buffer need memmove. Sizes are in bytes, 8 per
                 // pointer; for example, 5 pointers is 40 bytes. A count larger than nBufLen trips
                 // the secure-CRT handler.
-                memmove_s((void*)pDest, nBufLen * 8ul, (void*)pSource, nCount * 8ul);
+                memmove_s(pDest, nBufLen * 8ul, pSource, nCount * 8ul);
             } else {
-                memcpy_s((void*)pDest, nBufLen * 8ul, (void*)pSource, nCount * 8ul);
+                memcpy_s(pDest, nBufLen * 8ul, pSource, nCount * 8ul);
             }
         }
     }
@@ -901,28 +901,28 @@ internal partial class Module1 {
         // The count is not used; only the buffer is freed, and null is skipped. The result is
         // always true.
         if (pBuf != null) {
-            osl((void*)pBuf);
+            osl(pBuf);
         }
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool FreePoint3dBuffer(er* array, AcGePoint3d* pBuf, ulong nCount) {
         if (pBuf != null) {
-            osl((void*)pBuf);
+            osl(pBuf);
         }
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool FreeIntBuffer(adz* array, int* pBuf, ulong nCount) {
         if (pBuf != null) {
-            osl((void*)pBuf);
+            osl(pBuf);
         }
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool FreePoint2dBuffer(aje* array, AcGePoint2d* pBuf, ulong nCount) {
         if (pBuf != null) {
-            osl((void*)pBuf);
+            osl(pBuf);
         }
         return true;
     }
@@ -931,9 +931,9 @@ internal partial class Module1 {
             if (bSameBuffer) {
                 // Sizes are in bytes, 24 per point; for example, 10 points is 240 bytes. Use
                 // memmove whenever source and destination share a buffer.
-                memmove_s((void*)pDest, nBufLen * 24ul, (void*)pSource, nCount * 24ul);
+                memmove_s(pDest, nBufLen * 24ul, pSource, nCount * 24ul);
             } else {
-                memcpy_s((void*)pDest, nBufLen * 24ul, (void*)pSource, nCount * 24ul);
+                memcpy_s(pDest, nBufLen * 24ul, pSource, nCount * 24ul);
             }
         }
     }
@@ -941,9 +941,9 @@ internal partial class Module1 {
         if (nCount > 0ul) {
             if (bSameBuffer) {
                 // Sizes are in bytes, 16 per point; for example, 10 points is 160 bytes.
-                memmove_s((void*)pDest, nBufLen * 16ul, (void*)pSource, nCount * 16ul);
+                memmove_s(pDest, nBufLen * 16ul, pSource, nCount * 16ul);
             } else {
-                memcpy_s((void*)pDest, nBufLen * 16ul, (void*)pSource, nCount * 16ul);
+                memcpy_s(pDest, nBufLen * 16ul, pSource, nCount * 16ul);
             }
         }
     }

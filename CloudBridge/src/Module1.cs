@@ -70,7 +70,7 @@ internal static unsafe int  Initialise(char *configfile)
     int success = 0;
     if (configfile != null)
     {
-        AssemblyHelper.configFilePath = new string((char*)configfile);
+        AssemblyHelper.configFilePath = new string(configfile);
         try
         {
             domain = AppDomain.CurrentDomain;
@@ -315,8 +315,8 @@ internal static unsafe int CldSrv_UploadFile(char* filepath, char* folderid, cha
         try
         {
             fileId = string.Empty;
-            nitroFileName = new string((char*)filepath);
-            nitroFolderId = new string((char*)folderid);
+            nitroFileName = new string(filepath);
+            nitroFolderId = new string(folderid);
             if (helper.UploadFile(nitroFileName, out fileId, nitroFolderId))
             {
                 MarshalToBSTRPointer(fileid, fileId);
@@ -354,8 +354,8 @@ internal static unsafe int CldSrv_CreateFolder(char* foldername, char* parentfol
         try
         {
             nitroFolderId = string.Empty;
-            nitroFolderName = new string((char*)foldername);
-            nitroParentFolderId = new string((char*)parentfolderid);
+            nitroFolderName = new string(foldername);
+            nitroParentFolderId = new string(parentfolderid);
             if (helper.CreateFolder(nitroFolderName, nitroParentFolderId, out nitroFolderId))
             {
                 MarshalToBSTRPointer(folderid, nitroFolderId);
@@ -388,7 +388,7 @@ internal static unsafe int CldSrv_DeleteFolder(char* folderid, int serviceId)
     {
         try
         {
-            nitroFolderId = new string((char*)folderid);
+            nitroFolderId = new string(folderid);
             helper.DeleteFolder(nitroFolderId);
             go = true;
         }
@@ -421,7 +421,7 @@ internal static unsafe int CldSrv_FolderExists(int session, char* foldername, ch
         try
         {
             nitroFolderId = string.Empty;
-            nitroFolderName = new string((char*)foldername);
+            nitroFolderName = new string(foldername);
             if (helper.FolderExists(nitroFolderName, session, out nitroFolderId))
             {
                 MarshalToBSTRPointer(folderid, nitroFolderId);
@@ -457,7 +457,7 @@ internal static unsafe int CldSrv_FileExists(int session, char* filename, char**
         try
         {
             nitroFileId = string.Empty;
-            nitroFileName = new string((char*)filename);
+            nitroFileName = new string(filename);
             if (helper.FileExists(nitroFileName, session, out nitroFileId))
             {
                 MarshalToBSTRPointer(fileid, nitroFileId);
@@ -487,8 +487,8 @@ internal static unsafe int CldSrv_DeleteFile(char* fileid, char* folderid, int s
     {
         try
         {
-            nitroFolderId = new string((char*)folderid);
-            nitroFileId = new string((char*)fileid);
+            nitroFolderId = new string(folderid);
+            nitroFileId = new string(fileid);
             go = helper.DeleteFile(nitroFileId, nitroFolderId) ? true : false;
         }
         catch (Exception)
@@ -518,7 +518,7 @@ internal static unsafe int CldSrv_GetFolderParentId(int session, char* folderid,
         try
         {
             nitroFolder = string.Empty;
-            nitroFolderId = new string((char*)folderid);
+            nitroFolderId = new string(folderid);
             nitroFolder = helper.GetFolderParentId(nitroFolderId, session);
             go = string.IsNullOrEmpty(nitroFolder) ? false : true;
             if (go)
@@ -550,9 +550,9 @@ internal static unsafe int CldSrv_RenameFile(char* fileid, char* folderid, char*
     {
         try
         {
-            nitroFolderId = new string((char*)folderid);
-            nitroFileId = new string((char*)fileid);
-            nitroFileName = new string((char*)filename);
+            nitroFolderId = new string(folderid);
+            nitroFileId = new string(fileid);
+            nitroFileName = new string(filename);
             helper.RenameFile(nitroFileId, nitroFolderId, nitroFileName);
             go = true;
         }
@@ -575,9 +575,9 @@ internal static unsafe int CldSrv_UpdateFile(char* fileid, char* folderid, char*
     {
         try
         {
-            nitroFolderId = new string((char*)folderid);
-            nitroFileId = new string((char*)fileid);
-            nitroFileName = new string((char*)filename);
+            nitroFolderId = new string(folderid);
+            nitroFileId = new string(fileid);
+            nitroFileName = new string(filename);
             helper.UpdateFile(nitroFileId, nitroFolderId, nitroFileName);
             go = true;
         }
@@ -600,8 +600,8 @@ internal static unsafe int CldSrv_RenameFolder(char* folderid, char* foldername,
     {
         try
         {
-            nitroFolderId = new string((char*)folderid);
-            nitroFolderName = new string((char*)foldername);
+            nitroFolderId = new string(folderid);
+            nitroFolderName = new string(foldername);
             helper.RenameFolder(nitroFolderId, nitroFolderName);
             go = true;
         }
@@ -636,10 +636,10 @@ internal static unsafe int CldSrv_CopyFile(char* fileid, char* folderid, char* f
         try
         {
             nitroNewFileId = string.Empty;
-            nitroFolderId = new string((char*)folderid);
-            nitroFileId = new string((char*)fileid);
-            nitroFileName = new string((char*)filename);
-            nitroTargetFolder = new string((char*)targetFolderId);
+            nitroFolderId = new string(folderid);
+            nitroFileId = new string(fileid);
+            nitroFileName = new string(filename);
+            nitroTargetFolder = new string(targetFolderId);
             if (helper.CopyFile(nitroFileId, nitroFolderId, nitroFileName, nitroTargetFolder, out nitroNewFileId))
             {
                 MarshalToBSTRPointer(newFileId, nitroNewFileId);
@@ -733,8 +733,8 @@ internal static unsafe int CldSrv_DownloadCloudNest(char* downloadDir, char* job
     if (CldSrv_LoggedIn() != 0)
     {
         managedReason = string.Empty;
-        managedReturn = ManagedGlobals.process.DownloadCloudNest(new string((char*)downloadDir),
-                                                            new string((char*)jobid),
+        managedReturn = ManagedGlobals.process.DownloadCloudNest(new string(downloadDir),
+                                                            new string(jobid),
                                                             out managedReason);
         IntPtr intPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(managedReason);
         *returnMessage = SysAllocString((char*)intPtr);
@@ -754,7 +754,7 @@ internal static unsafe int CldSrv_CloudNestPollingStatus(char* jobid, int* jobst
     if (CldSrv_LoggedIn() != 0)
     {
         managedReason = string.Empty;
-        managedJobState = ManagedGlobals.process.GetJobState(new string((char*)jobid),
+        managedJobState = ManagedGlobals.process.GetJobState(new string(jobid),
                                                     out managedReason);
         IntPtr intPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(managedReason);
         *returnMessage = SysAllocString((char*)intPtr);
@@ -775,7 +775,7 @@ internal static unsafe void CldSrv_SubmitCloudNest(char* filename, char** jobid,
     {
         managedFailString = string.Empty;
         managedJobString = string.Empty;
-        ManagedGlobals.process.SubmitCloudNestJob(new string((char*)filename),
+        ManagedGlobals.process.SubmitCloudNestJob(new string(filename),
                                                  out managedJobString,
                                                  out managedFailString);
         IntPtr iptr = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(managedJobString);
@@ -795,7 +795,7 @@ internal static unsafe int CldSrv_CancelCloudNest(char* jobid, char** returnMess
     if (CldSrv_LoggedIn() != 0)
     {
         managedReason = string.Empty;
-        managedReturn = ManagedGlobals.process.CancelCloudNest(new string((char*)jobid),
+        managedReturn = ManagedGlobals.process.CancelCloudNest(new string(jobid),
                                                                out managedReason);
         IntPtr intPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(managedReason);
         *returnMessage = SysAllocString((char*)intPtr);
@@ -811,7 +811,7 @@ internal static unsafe int CldSrv_MarkCloudNestForDelete(char* jobid, char** ret
     if (CldSrv_LoggedIn() != 0)
     {
         managedReason = string.Empty;
-        managedReturn = ManagedGlobals.process.MarkCloudNestForDelete(new string((char*)jobid),
+        managedReturn = ManagedGlobals.process.MarkCloudNestForDelete(new string(jobid),
                                                                       out managedReason);
         IntPtr intPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(managedReason);
         *returnMessage = SysAllocString((char*)intPtr);
@@ -830,7 +830,7 @@ internal static unsafe int CldSrv_GlueIt(char* filename)
 {
     try
     {
-        ManagedGlobals.process.GlueIt(new string((char*)filename));
+        ManagedGlobals.process.GlueIt(new string(filename));
         return 1;
     }
     catch (Exception)

@@ -57,9 +57,7 @@ namespace FabricationAddin
             System.Exception returnException = null;
 
             mAddinsLoaded = false;
-            // The trailing NUL is removed before combining, so the folder segment is just the
-            // version text.
-            string subDirectory = Path.Combine("Autodesk", "Fabrication", "Addins", "2016\0".Replace("\0", string.Empty));
+            string subDirectory = Path.Combine("Autodesk", "Fabrication", "Addins", "2016");
 
             String userAddinsFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), subDirectory);
             String globalAddinsFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), subDirectory);

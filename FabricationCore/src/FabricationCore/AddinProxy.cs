@@ -20,7 +20,6 @@ namespace FabricationCore
 			// repeated calls do not reload them.
 			if (!AddInManager.AddinsLoaded)
 			{
-				dictionary = null;
 				result = AddInManager.Load(ref dictionary);
 				if (dictionary != null && dictionary.Count > 0)
 				{
@@ -41,7 +40,6 @@ namespace FabricationCore
 		{
 			Exception ex = null;
 			AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(Module1.HandleUnhandledException);
-			ex = null;
 			bool flag = AddInManager.Execute(which, ref ex);
 			if (ex != null)
 			{
@@ -125,10 +123,6 @@ namespace FabricationCore
 				"\nDetails: ",
 				ex.Message
 			}), "Addin " + arg + " Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-		}
-
-		static AddinProxy()
-		{
 		}
 	}
 }

@@ -135,7 +135,7 @@ namespace TellaZa {
 					}
 				}
 			}
-			catch (System.Exception ex) {
+			catch (System.Exception) {
 				// Passed on, so the command reports the failure rather than success.
 				throw;
 			}
@@ -607,7 +607,7 @@ namespace TellaZa {
 		#region "Get MEP Connector Properties"
 		private string getMepConnectorShape() {
 			string ShapeName = string.Empty;
-			ShapeName = ((object)profDef.ProfileShape).ToString();
+			ShapeName = profDef.ProfileShape.ToString();
 			return ShapeName;
 		}
 
