@@ -798,7 +798,7 @@ unsafe internal partial class Module1
 	/// MaxValue in the stored reason means no DllMain notification has been recorded.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsProcessAttached()
+	internal static bool HasDllMainReason()
 	{
 		return Module1.__native_dllmain_reason != uint.MaxValue;
 	}
@@ -913,7 +913,7 @@ unsafe internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static void OnAppDomainInitFailed(CrtImplementationDetails.LanguageSupport *support)
+	internal static void RunDefaultDomainInitialization(CrtImplementationDetails.LanguageSupport *support)
 	{
 		Module1.SetGcHandleTarget((GcHandleSlot*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		Module1.opy();
@@ -921,7 +921,7 @@ unsafe internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static void OnUnloadRegistrationFailed(CrtImplementationDetails.LanguageSupport *support)
+	internal static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport *support)
 	{
 		Module1.SetGcHandleTarget((GcHandleSlot*)support, "The C++ module failed to load during registration for the unload events.\n");
 		EventHandler eventHandler = new EventHandler(Module1.OnModuleUnload);
@@ -1099,11 +1099,11 @@ unsafe internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ValueType GetHandleValue()
 	{
-		bool hasHandle = Module1.kvw != null;
+		bool hasHandle = Module1.storedValueHandle != null;
 		ValueType result;
 		if (hasHandle)
 		{
-			IntPtr intPtr = new IntPtr(Module1.kvw);
+			IntPtr intPtr = new IntPtr(Module1.storedValueHandle);
 			result = (ValueType)GCHandle.FromIntPtr(intPtr);
 		}
 		else
@@ -1117,7 +1117,7 @@ unsafe internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void SetHandleValue(object value)
 	{
-		Module1.kvw = 0L;
+		Module1.storedValueHandle = 0L;
 		Module1.orc(value);
 	}
 
@@ -1130,8 +1130,8 @@ unsafe internal partial class Module1
 	}
 
 	/// <summary>
-	/// Nested enter and leave calls are counted in kvv. The handle object is created, and the count
-	/// reset, only when no handle exists yet.
+	/// Nested enter and leave calls are counted in lockDepth. The handle object is created, and the
+	/// count reset, only when no handle exists yet.
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
@@ -1141,9 +1141,9 @@ unsafe internal partial class Module1
 		if (missing)
 		{
 			Module1.SetHandleValue(new object());
-			Module1.kvv = 0;
+			Module1.lockDepth = 0;
 		}
-		Module1.kvv = Module1.kvv + 1;
+		Module1.lockDepth = Module1.lockDepth + 1;
 	}
 
 	[DebuggerStepThrough]
@@ -1152,8 +1152,8 @@ unsafe internal partial class Module1
 	{
 		// Calls must be paired with EnterHandleScope; the handle is released when the count
 		// reaches zero.
-		Module1.kvv = Module1.kvv - 1;
-		bool released = Module1.kvv == 0;
+		Module1.lockDepth = Module1.lockDepth - 1;
+		bool released = Module1.lockDepth == 0;
 		if (released)
 		{
 			Module1.ore();
@@ -1236,9 +1236,9 @@ unsafe internal partial class Module1
 		if (acquired)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			Module1.kvt = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
-			Module1.kvu = Module1.kvt;
-			Module1.kvs = 32UL;
+			Module1.__onexitbegin_m = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size_m = 32UL;
 			result = 1;
 		}
 		else

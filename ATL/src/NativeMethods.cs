@@ -67,19 +67,19 @@ internal partial class Module1
 	internal static int LoadedDomainCount;
 
 	[FixedAddressValueType]
-	internal static int kvv;
+	internal static int lockDepth;
 
 	[FixedAddressValueType]
-	internal static long kvw;
+	internal static long storedValueHandle;
 
 	[FixedAddressValueType]
-	internal static ulong kvs;
+	internal static ulong __exit_list_size_m;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* kvt;
+	internal static unsafe delegate*<void>* __onexitbegin_m;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* kvu;
+	internal static unsafe delegate*<void>* __onexitend_m;
 
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]

@@ -1200,7 +1200,7 @@ internal static partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsNativeDetached()
+	internal static bool HasDllMainReason()
 	{
 		// uint.MaxValue means no DllMain reason has been recorded; any other value, including 0
 		// (detach) and 1 (attach), counts as true here.
@@ -1638,14 +1638,14 @@ internal static partial class Module1
 		if (AcquireModuleLock())
 		{
 			// 256 bytes holds 32 entries of 8-byte function pointers on a 64-bit process (32 x 8 =
-			// 256), which matches the size of 32 stored in agr.
+			// 256), which matches the size of 32 stored in __exit_list_size_m.
 			IntPtr block = Marshal.AllocHGlobal(256);
 			// The table start is stored encoded with EncodePointer, so it must be read through
 			// DecodePointer; the end pointer starts equal to the start, meaning the table is
 			// empty.
-			ags = (delegate*<void>*)EncodePointer(block.ToPointer());
-			agt = ags;
-			agr = 32ul;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(block.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size_m = 32ul;
 			result = 1;
 		}
 		return result;

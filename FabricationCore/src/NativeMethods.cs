@@ -37,13 +37,13 @@ internal static partial class Module1
 	internal static int LoadedDomainCount;
 
 	[FixedAddressValueType]
-	internal static ulong agr;
+	internal static ulong __exit_list_size_m;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* ags;
+	internal static unsafe delegate*<void>* __onexitbegin_m;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* agt;
+	internal static unsafe delegate*<void>* __onexitend_m;
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
